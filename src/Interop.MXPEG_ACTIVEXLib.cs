@@ -83,7 +83,7 @@ namespace MXPEG_ACTIVEXLib
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
             // The connection point is set before the list. Callers test only m_ConnectionPoint,
             // and both fields are always set together or cleared together.
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             // This one list holds the sink helpers for every event kind. A remove call therefore
             // sees the subscriptions of all events, not just its own.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
